@@ -1,0 +1,9 @@
+using System.IO;
+
+namespace BattlelogMobile.Core.Service
+{
+    public interface IUserIdResolver
+    {
+        void Resolve(Stream stream);
+    }
+}
