@@ -5,7 +5,7 @@ using BattlelogMobile.Core.Message;
 
 namespace BattlelogMobile.Core.Service
 {
-    public class UserIdResolver : IUserIdResolver
+    public class UserIdResolver : IUserIdResolver, IResolver
     {
         #region Constants and Fields
 
